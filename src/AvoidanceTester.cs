@@ -1,0 +1,13 @@
+using Pathing3D;
+using UnityEngine;
+
+public class AvoidanceTester : MonoBehaviour
+{
+    /// <summary>
+    /// Start is empty, so attaching this component changes nothing at runtime.
+    /// </summary>
+    private void Start()
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+using Pathing3D;
+using UnityEngine;
+
+/// <summary>
+/// Declares no members, so attaching it adds no behaviour of its own.
+/// </summary>
+public class Avoider : MonoBehaviour
+{
+
+}
