@@ -1,4 +1,3 @@
-using Pathing3D;
 using UnityEngine;
 
 /// <summary>
