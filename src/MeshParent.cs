@@ -17,11 +17,10 @@ public class MeshParent : MonoBehaviour
         
     }
 
-    /// <summary>
-    /// The body is empty, so sizeX, sizeZ and heightmap keep their defaults after this call.
-    /// </summary>
     public void Init(int sizeX, int sizeZ)
     {
-
+        this.sizeX = sizeX;
+        this.sizeZ = sizeZ;
+        heightmap = new float[sizeX, sizeZ];
     }
 }
