@@ -415,8 +415,8 @@ public class MeshTester : MonoBehaviour
 
                     uvs.Add(uv0);
                     uvs.Add(uv1);
-                    uvs.Add(uv2);
                     uvs.Add(uv3);
+                    uvs.Add(uv2);
 
                     // Corners (x,z), (x,z+1), (x+1,z+1), (x+1,z) give clockwise, up-facing
                     // triangles.
