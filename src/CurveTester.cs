@@ -149,7 +149,6 @@ public class CurveTester : MonoBehaviour
                 result = lin;
             else
                 result = Mathf.Lerp(lin, smooth, Mathf.Abs(kneeAngle));
-            result = lin;
         }
         else
             result = Mathf.Lerp(topKneeValue, 1, Mathf.InverseLerp(topKneeThreshold, 1, input));
