@@ -115,7 +115,7 @@ public class MeshTest : MonoBehaviour
         int vOff = 4;
         int tOff = 6;
 
-        for(int d = 0; d < 4; d++)
+        for(int d = 0; d < directionFlags.Length; d++)
         {
             if(directionFlags[d])
             {
