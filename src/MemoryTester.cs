@@ -9,7 +9,7 @@ public class MemoryTester : MonoBehaviour
     private void Awake()
     {
         // Both lines log 4, since the float's default formatting drops a zero fraction.
-        Debug.Log("int: " + ((int) 4));
+        Debug.Log("int: " + 4);
         Debug.Log("float: " + ((float)4));
     }
 
