@@ -374,8 +374,6 @@ public class MeshTester : MonoBehaviour
     /// </summary>
     private void UpdateDynamicMesh()
     {
-        Mesh mesh = this.mesh;
-
         vertices.Clear();
         tris.Clear();
         uvs.Clear();
@@ -449,7 +447,6 @@ public class MeshTester : MonoBehaviour
     /// </summary>
     private void UpdateListMesh()
     {
-        Mesh mesh = this.mesh;
         int quadIndex = 0;
 
         vertices.Clear();
@@ -497,7 +494,6 @@ public class MeshTester : MonoBehaviour
     /// </summary>
     private void UpdateStaticMesh()
     {
-        Mesh mesh = this.mesh;
         int quadIndex = 0;
 
         for (int x = 0; x < size; x++)
